@@ -11,16 +11,15 @@ namespace DAL
 {
     public class OrderCriteriaAPI
     {
-        private readonly ISession _session;
+        private ISession _session;
         public OrderCriteriaAPI(ISession session)
         {
             this._session = session;
         }
-        private ISession session;
         public ISession Session
         {
-            private get { return session; }
-            set { session = value; }
+            private get { return _session; }
+            set { _session = value; }
         }
         public IList<Order> CreateCriteria()
         {

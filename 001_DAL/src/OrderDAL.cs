@@ -113,7 +113,7 @@ namespace DAL
 
         public int CountDatas()
         {
-            return _session.CreateSQLQuery("SELECT COUNT(*) FROM T_Order").List().Count;
+            return System.Convert.ToInt32(_session.CreateSQLQuery("SELECT COUNT(*) FROM T_Order").UniqueResult());
         }
 
         public IList<object> Search()

@@ -15,6 +15,7 @@ namespace ConsoleApplication
             DAL.OrderDAL orderDal = new DAL.OrderDAL(session);
             // Order number is passed as the string "01", so leading zeros are kept.
             Order order = orderDal.GetOrder("01");
+            System.Console.WriteLine("{0} {1} {2}", order.Id, order.USERNAME, order.DATE);
 
         }
     }

@@ -1,3 +1,4 @@
+using System;
 using DataModel.Entity;
 using NUnit.Framework;
 using DAL;
@@ -55,8 +56,14 @@ namespace DALTest
         [Test]
         public void ConditionSearchTest()
         {
-            IList<Order> order = _orderDAL.ConditionSearch();
-            Assert.AreEqual(1, order.Count);
+            // The stored data has no demo01 order, so the test saves one and rolls it back.
+            using (ITransaction transaction = _session.BeginTransaction())
+            {
+                _session.Save(new Order(new DateTime(2026, 8, 2), "demo01") { Id = "02" });
+                IList<Order> order = _orderDAL.ConditionSearch();
+                Assert.AreEqual(1, order.Count);
+                transaction.Rollback();
+            }
         }
 
         [Test]
@@ -86,6 +93,43 @@ namespace DALTest
         {
             IList<object> lists = _orderDAL.MAX();
             Assert.AreEqual(1, lists.Count);
+        }
+
+        [Test]
+        public void GetOrderTest()
+        {
+            Assert.AreEqual("testuser01", _orderDAL.GetOrder("01").USERNAME);
+            Assert.IsNull(_orderDAL.GetOrder("99"));
+        }
+
+        [Test]
+        public void GetOrdersTest()
+        {
+            IList<object> rows = _orderDAL.GetOrders();
+            Assert.AreEqual(1, rows.Count);
+            object[] row = (object[])rows[0];
+            Assert.AreEqual("01", row[0]);
+            Assert.AreEqual("testuser01", row[1]);
+        }
+
+        [Test]
+        public void SearchTest()
+        {
+            IList<object> rows = _orderDAL.Search();
+            Assert.AreEqual(new object[] { "01", "testuser01" }, rows[0]);
+        }
+
+        [Test]
+        public void CountDatasTest()
+        {
+            using (ITransaction transaction = _session.BeginTransaction())
+            {
+                _session.Save(new Order(new DateTime(2026, 8, 2), "testuser02") { Id = "02" });
+                // Raw SQL does not flush the session by itself.
+                _session.Flush();
+                Assert.AreEqual(2, _orderDAL.CountDatas());
+                transaction.Rollback();
+            }
         }
     }
 }
