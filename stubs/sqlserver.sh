@@ -14,7 +14,7 @@ fi
 if ! mariadb-admin ping --silent >/dev/null 2>&1; then
     mkdir -p /run/mysqld
     chown mysql:mysql /run/mysqld
-    setsid mariadbd --user=mysql --sql-mode=MSSQL >/tmp/mariadbd.log 2>&1 < /dev/null &
+    setsid mariadbd --user=mysql >/tmp/mariadbd.log 2>&1 < /dev/null &
     for i in $(seq 30); do
         mariadb-admin ping --silent >/dev/null 2>&1 && break
         sleep 1
