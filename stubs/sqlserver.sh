@@ -2,7 +2,7 @@
 # Stand-in for the SQL Server that this code was written for: MariaDB from Debian's packages,
 # run with sql_mode MSSQL so that it reads [bracket] quoting as SQL Server does. It installs
 # mariadb-server when missing, starts it on this machine, creates the database and user that
-# 001_DAL/hibernate.cfg.xml names and loads 001_DAL/T_Order.sql afresh.
+# DAL/hibernate.cfg.xml names and loads DAL/T_Order.sql afresh.
 set -e
 cd "$(dirname "$0")/.."
 
@@ -27,4 +27,4 @@ CREATE DATABASE IF NOT EXISTS backend;
 CREATE USER IF NOT EXISTS 'backend'@'localhost' IDENTIFIED BY 'backend';
 GRANT ALL ON backend.* TO 'backend'@'localhost';
 SQL
-mariadb backend < 001_DAL/T_Order.sql
+mariadb backend < DAL/T_Order.sql
