@@ -18,7 +18,7 @@ namespace DALTest
         OrderCriteriaAPI _orderCriteriaAPI;
 
         [TestFixtureSetUp]
-        public void Test()
+        public void TestFixtureSetup()
         {
             _sessionManager = new SessionManager();
         }
