@@ -37,10 +37,9 @@ namespace DAL
         public IList<Order> CreateLimitCriteria()
         {
             // The pattern is bound as a parameter and matches user names that start with demo.
-            var orders = _session
+            return _session
                 .CreateCriteria(typeof(Order))
                 .Add(Restrictions.Like("USERNAME", "demo%")).List<Order>();
-            return orders;
         }
 
         /// <summary>
